@@ -15,11 +15,15 @@ public class CharacterAnimation : MonoBehaviour
 
     }
     /// <summary>
-    /// Runs after Update each frame, so these cross-fades come after the up and down ones. Turn
-    /// clips play only when Vertical is zero.
+    /// Runs after Update each frame; while the up or down button is held it leaves their clips
+    /// playing. Turn clips play only when Vertical is zero.
     /// </summary>
     void LateUpdate()
     {
+        if (upButtonClick || downButtonClick)
+        {
+            return;
+        }
 
         if (ETCInput.GetAxis("Vertical") != 0)
         {
